@@ -144,9 +144,7 @@ namespace SimpleCompiler
             do
             {
 
-                // Char.IsDigit accepts other Unicode digits that TryParse may reject, leaving dig
-                // at 0 for those.
-                Int32.TryParse(lookahead.ToString(), out dig);
+                dig = (int)Char.GetNumericValue(lookahead);
 
                 val = 10 * val + dig;
                 lookahead = readch();
