@@ -37,11 +37,11 @@ namespace SimpleCompiler
            
                 int result = 0;
 
-                // If an expression stops before EOF on a token that term accepts, the loop
-                // evaluates the next expression and adds it, e.g. "2 3" gives 5.
-                while (!current_token.Equals(TokenType.EOF))
+                // One expression must take the whole line; anything left after it is a syntax error.
+                if (!current_token.Equals(TokenType.EOF))
                 {
-                  result += expr();
+                  result = expr();
+                  match(TokenType.EOF);
                 }
 
             Console.WriteLine("Result: " + result);
@@ -99,8 +99,13 @@ namespace SimpleCompiler
                 {
                     match(TokenType.DIVIDE);
                     // Integer division truncates toward zero, e.g. 7 / 2 is 3; a zero divisor
-                    // throws DivideByZeroException.
-                    ret_val /= term();
+                    // is reported as an error.
+                    int divisor = term();
+                    if (divisor == 0)
+                    {
+                        error("Parser : Division by zero");
+                    }
+                    ret_val /= divisor;
                 }
 
             }

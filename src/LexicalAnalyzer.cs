@@ -103,6 +103,13 @@ namespace SimpleCompiler
                 lookahead = readch();
                 return new Token(TokenType.RPAREN, ")");
             }
+            else if (lookahead != '\uffff')
+            {
+                // Any other character is handed on as its own token, so the parser reports it.
+                String unknown = lookahead.ToString();
+                lookahead = readch();
+                return new Token(TokenType.UNKNOWN, unknown);
+            }
 
           
             else

@@ -14,7 +14,8 @@ namespace SimpleCompiler
         TIMES,
         LPAREN,
         RPAREN,
-        DIVIDE
+        DIVIDE,
+        UNKNOWN
        
     }
     /// <summary>

@@ -8,7 +8,7 @@ namespace SimpleCompiler.Tests
     {
         [Theory]
         [InlineData("12\t+ (3 -4)*5/6", "DIGIT 12, PLUS +, LPAREN (, DIGIT 3, MINUS -, DIGIT 4, RPAREN ), TIMES *, DIGIT 5, DIVIDE /, DIGIT 6")]
-        [InlineData("7 $ 8", "DIGIT 7")]
+        [InlineData("7 $ 8", "DIGIT 7, UNKNOWN $, DIGIT 8")]
         [InlineData("\u0664\u0662", "DIGIT 42")]
         public void readsTokensUntilEof(String input, String expected)
         {

@@ -47,11 +47,14 @@ namespace SimpleCompiler.Tests
             Assert.Equal(0, exitCode);
         }
 
-        [Fact]
-        public void syntaxErrorEndsProgram()
+        [Theory]
+        [InlineData("2 + * 3", "Parser : Syntax error at Token with attribute : *")]
+        [InlineData("7 $ 8", "Parser : Syntax error at Token with attribute : $")]
+        [InlineData("8 / (2 - 2)", "Parser : Division by zero")]
+        public void errorEndsProgram(String line, String message)
         {
-            var (output, exitCode) = run("2 + * 3\n", "dotnet", program);
-            Assert.Contains("Parser : Syntax error at Token with attribute : *", output);
+            var (output, exitCode) = run(line + "\n", "dotnet", program);
+            Assert.Contains(message, output);
             Assert.Equal(1, exitCode);
         }
 
