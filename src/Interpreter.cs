@@ -49,15 +49,15 @@ namespace SimpleCompiler
             }
 
         /// <summary>
-        /// Despite the names, expr handles + and -, factor handles * and /, and term handles
-        /// numbers and brackets; this nesting gives * and / higher precedence.
+        /// expr handles + and -, term handles * and /, and factor handles numbers and brackets;
+        /// this nesting gives * and / higher precedence.
         /// </summary>
         private int expr()
         {
            
             int ret_val = 0;
 
-            ret_val = factor();
+            ret_val = term();
 
             while (current_token.type == TokenType.MINUS || current_token.type == TokenType.PLUS)
             {
@@ -66,13 +66,13 @@ namespace SimpleCompiler
                 if (current_token.type == TokenType.PLUS)
                 {
                     match(TokenType.PLUS);
-                    ret_val += factor();
+                    ret_val += term();
                 }
 
                 else
                 {
                     match(TokenType.MINUS);
-                    ret_val -= factor();
+                    ret_val -= term();
                 }
 
             }
@@ -80,10 +80,10 @@ namespace SimpleCompiler
             return ret_val;
         }
 
-        internal int factor()
+        internal int term()
         {
             int ret_val = 0;
-            ret_val += term();
+            ret_val += factor();
 
             while (current_token.type == TokenType.TIMES || current_token.type == TokenType.DIVIDE)
             {
@@ -92,7 +92,7 @@ namespace SimpleCompiler
                 if (current_token.type == TokenType.TIMES)
                 {
                     match(TokenType.TIMES);
-                    ret_val *= term();
+                    ret_val *= factor();
                 }
 
                 else
@@ -100,7 +100,7 @@ namespace SimpleCompiler
                     match(TokenType.DIVIDE);
                     // Integer division truncates toward zero, e.g. 7 / 2 is 3; a zero divisor
                     // is reported as an error.
-                    int divisor = term();
+                    int divisor = factor();
                     if (divisor == 0)
                     {
                         error("Parser : Division by zero");
@@ -114,7 +114,7 @@ namespace SimpleCompiler
         }
 
 
-        internal int term()
+        internal int factor()
         {
             
             if (current_token.type == TokenType.DIGIT)
