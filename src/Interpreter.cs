@@ -55,9 +55,7 @@ namespace SimpleCompiler
         private int expr()
         {
            
-            int ret_val = 0;
-
-            ret_val = term();
+            int ret_val = term();
 
             while (current_token.type == TokenType.MINUS || current_token.type == TokenType.PLUS)
             {
@@ -82,8 +80,7 @@ namespace SimpleCompiler
 
         internal int term()
         {
-            int ret_val = 0;
-            ret_val += factor();
+            int ret_val = factor();
 
             while (current_token.type == TokenType.TIMES || current_token.type == TokenType.DIVIDE)
             {
@@ -131,14 +128,11 @@ namespace SimpleCompiler
 
             else
             {
-                int output =0;
-
                 // Anything that is neither a number nor "(" reaches here and is reported as a
                 // syntax error by match.
                 match(TokenType.LPAREN);
 
-                output = 0;
-                output = expr();
+                int output = expr();
 
                 match(TokenType.RPAREN);
 
